@@ -37,9 +37,8 @@ public class TwinkClick : MonoBehaviour
     public void RedeemClicks()
     {
         
-        // clicks / 4 is integer division, so rounding does nothing: 7 clicks give 1 coin, and the
-        // remaining 3 are lost when clicks is reset.
-        money += Mathf.RoundToInt(clicks / 4);
+        // Four clicks make a coin, rounded to the nearest: 7 clicks give 2.
+        money += Mathf.RoundToInt(clicks / 4f);
 
         clicks = 0;
         clickCountText.text = clicks.ToString();

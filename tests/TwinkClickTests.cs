@@ -22,7 +22,7 @@ public class TwinkClickTests
     {
         game.clicks = 7;
         game.RedeemClicks();
-        Assert.Equal(("0", "1"), (game.clickCountText.text, game.moneyCountText.text));
+        Assert.Equal(("0", "2"), (game.clickCountText.text, game.moneyCountText.text));
     }
 
     [Fact]
